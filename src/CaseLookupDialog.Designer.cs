@@ -182,7 +182,6 @@ namespace Qualador.UX.WinForms.Dialogs
             // 
             buttonSearch.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             buttonSearch.AutoSize = true;
-            buttonSearch.DialogResult = DialogResult.Continue;
             buttonSearch.Location = new Point(960, 336);
             buttonSearch.Name = "buttonSearch";
             buttonSearch.Size = new Size(93, 41);
@@ -304,7 +303,6 @@ namespace Qualador.UX.WinForms.Dialogs
             Controls.Add(tabControlCriteria);
             HelpButton = true;
             MaximizeBox = false;
-            MdiChildrenMinimizedAnchorBottom = false;
             MinimizeBox = false;
             ShowInTaskbar = false;
             Text = "Search for Case";
