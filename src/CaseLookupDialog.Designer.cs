@@ -219,6 +219,7 @@ namespace Qualador.UX.WinForms.Dialogs
             buttonSelect.TabIndex = 8;
             buttonSelect.Text = "Select Case";
             buttonSelect.UseVisualStyleBackColor = true;
+            buttonSelect.Click += buttonSelect_Click;
             // 
             // buttonCancel
             // 
@@ -266,6 +267,7 @@ namespace Qualador.UX.WinForms.Dialogs
             datagridResults.RowHeadersWidth = 72;
             datagridResults.Size = new Size(921, 444);
             datagridResults.TabIndex = 11;
+            datagridResults.CellFormatting += OnCellFormatting;
             // 
             // labelStatus
             // 

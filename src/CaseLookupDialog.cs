@@ -101,6 +101,7 @@ namespace Qualador.UX.WinForms.Dialogs
         {
             // buttonSelect also has DialogResult.OK, so besides raising this event the click
             // closes a modal dialog.
+            SelectedCase = datagridResults.CurrentRow?.Tag as CaseHeader;
             CaseSelected?.Invoke(this, EventArgs.Empty);
         }
 
@@ -145,6 +146,7 @@ namespace Qualador.UX.WinForms.Dialogs
                         _searchResults.Add(row);
 
                     PopulateGrid();
+                    buttonSelect.Enabled = _searchResults.Count > 0;
                     // When the server gives no total, the shown count is used, so the "showing
                     // first" suffix never appears. Example: 200 rows back with TotalRecords 350
                     // gives "200 case(s) found — showing first 200 of 350".

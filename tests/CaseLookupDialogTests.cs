@@ -110,6 +110,53 @@ namespace Qualador.UX.WinForms.Tests
             Assert.Equal(new[] { "Search Error" }, boxes);
         }
 
+        [Fact]
+        public void StatusStripColourAndTintFollowTheStatus()
+        {
+            AddCase("TSTCASE-001", "Alex Doe", "A");
+            AddCase("TSTCASE-002", "Dana Roe", "D");
+            AddCase("TSTCASE-003", "Kim Poe", "A", pending: " X ");
+            Search("TSTCASE");
+
+            // Runs after the dialog's own handler, so it sees the style that the dialog set.
+            var colours = new Dictionary<(int, string), Color>();
+            Grid.CellFormatting += (sender, e) =>
+                colours[(e.RowIndex, Grid.Columns[e.ColumnIndex].Name)] = e.CellStyle.BackColor;
+            foreach (var row in Rows)
+                foreach (DataGridViewCell cell in row.Cells)
+                    _ = cell.FormattedValue;
+
+            Assert.Equal("Active  (X)", Grid.Rows[2].Cells["colStatus"].Value);
+            Assert.Equal(Color.FromArgb(0, 180, 0).ToArgb(), colours[(0, "colIndicator")].ToArgb());
+            Assert.Equal(Color.Salmon.ToArgb(), colours[(1, "colIndicator")].ToArgb());
+            Assert.Equal(Color.FromArgb(0, 180, 0).ToArgb(), colours[(2, "colIndicator")].ToArgb());
+            Assert.NotEqual(Tint.ToArgb(), colours[(0, "colDebtor")].ToArgb());
+            Assert.Equal(Tint.ToArgb(), colours[(1, "colDebtor")].ToArgb());
+            Assert.Equal(Tint.ToArgb(), colours[(2, "colStatus")].ToArgb());
+        }
+
+        [Fact]
+        public void SelectCaseHandsOnTheCurrentRowsCase()
+        {
+            var select = Find<Button>("buttonSelect");
+            Search("TSTNONE");
+            Assert.False(select.Enabled);
+
+            AddCase("TSTCASE-001", "Alex Doe", "A");
+            AddCase("TSTCASE-002", "Dana Roe", "D");
+            Search("TSTCASE");
+            Grid.CurrentCell = Grid.Rows[1].Cells["colCaseNum"];
+            var raised = 0;
+            _dialog.CaseSelected += (sender, e) => raised++;
+
+            select.PerformClick();
+
+            Assert.Equal("TSTCASE-002", _dialog.SelectedCase?.CaseNumber);
+            Assert.Equal("Dana Roe", _dialog.SelectedCase?.DebtorName);
+            Assert.Equal(1, raised);
+            Assert.Equal(DialogResult.OK, _dialog.DialogResult);
+        }
+
         private DataGridView Grid => Find<DataGridView>("datagridResults");
 
         private T Find<T>(string name) where T : Control => (T)_dialog.Controls.Find(name, true).Single();
