@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Npgsql;
-using Qualador.Client;
 using Qualador.UX.WinForms.Controllers;
 using Qualador.UX.WinForms.Dialogs;
 using Xunit;

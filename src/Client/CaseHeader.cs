@@ -40,7 +40,7 @@ namespace Qualador.Client
             }
             AddParameter(command, "@start", start);
             AddParameter(command, "@count", count);
-            // The total comes first, so the rows' reader needs no second round trip.
+            // Both statements go in one command, so the total and the page take one round trip.
             command.CommandText =
                 "SELECT COUNT(*) FROM cases" + where + ";" +
                 "SELECT case_number, debtor_name, codebtor_name, address1, city, status, pending_status" +
