@@ -207,7 +207,10 @@ namespace Qualador.UX.WinForms.Dialogs
         private void SetSearching(bool busy)
         {
             buttonSearch.Enabled = !busy;
-            // A marquee speed of 0 stops the animation without hiding the bar.
+            // The designer leaves the bar hidden in block style: it shows as a marquee while
+            // busy, and a speed of 0 stops its animation.
+            progressBar.Style = ProgressBarStyle.Marquee;
+            progressBar.Visible = busy;
             progressBar.MarqueeAnimationSpeed = busy ? 30 : 0;
             if (busy) labelStatus.Text = "Searching…";
             Cursor = busy ? Cursors.WaitCursor : Cursors.Default;
