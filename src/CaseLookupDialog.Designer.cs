@@ -206,7 +206,7 @@ namespace Qualador.UX.WinForms.Dialogs
             labelCases.Size = new Size(339, 30);
             labelCases.TabIndex = 5;
             labelCases.Text = "Cases That Match Selected Criteria:";
-            labelCases.Click += label1_Click;
+            labelCases.Click += labelCases_Click;
             // 
             // buttonSelect
             // 

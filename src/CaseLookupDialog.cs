@@ -93,7 +93,7 @@ namespace Qualador.UX.WinForms.Dialogs
         }
 
 
-        private void label1_Click(object? sender, EventArgs e)
+        private void labelCases_Click(object? sender, EventArgs e)
         {
         }
 
